@@ -1,0 +1,10 @@
+namespace Tallanix.FluentComponents
+{
+    public interface IComponentBuilder
+    {
+    }
+
+    public interface IComponentBuilder<out TComponent> : IComponentBuilder
+    {
+    }
+}
