@@ -15,12 +15,12 @@ namespace Tallanix.Web.Mvc.ViewComponents
         /// Replaces the shared ViewData model with this component, so the partial view receives the
         /// component as its model.
         /// </summary>
-        public virtual System.Web.IHtmlString ToString(HtmlHelper html)
+        public virtual IHtmlString ToString(HtmlHelper html)
         {
             var viewName = GetViewName();
             // An empty, whitespace or null ViewName falls back to the runtime type name, e.g. a
             // subclass named Panel looks for a partial view called Panel.
-            var viewResult = System.Web.Mvc.ViewEngines.Engines.FindPartialView(new ControllerContext(html.ViewContext.RequestContext, html.ViewContext.Controller), viewName);
+            var viewResult = ViewEngines.Engines.FindPartialView(new ControllerContext(html.ViewContext.RequestContext, html.ViewContext.Controller), viewName);
             
             var sb = new StringBuilder();
             using (var writer = new HtmlTextWriter(new IndentedTextWriter(new StringWriter(sb))))

@@ -13,7 +13,7 @@ namespace Tallanix.Web.Mvc.ViewComponents
             Html = html;
         }
 
-        public System.Web.IHtmlString RenderComponent<T>(System.Action<T> setup, string viewName = null)
+        public System.Web.IHtmlString RenderComponent<T>(Action<T> setup, string viewName = null)
             where T : IUIComponentBuilder, new()
         {
             // The setup runs before the view name override, so a non-null viewName wins over any
